@@ -70,7 +70,7 @@ class Handler(BaseHTTPRequestHandler):
 def main():
     port = int(sys.argv[1] if len(sys.argv) > 1 else os.environ["B2C_STUB_PORT"])
     if not os.path.exists(CERT):
-        subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "365", "-subj", "/CN=localhost",
+        subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "365", "-subj", f"/CN=localhost/O=B2C stand-in {secrets.token_hex(4)}",
                         "-addext", "subjectAltName=DNS:localhost,IP:127.0.0.1", "-keyout", KEY, "-out", CERT],
                        check=True, capture_output=True)
     subprocess.run(["cert-sync", "--user", CERT], check=True, capture_output=True)
