@@ -1,6 +1,7 @@
 #!/usr/bin/env python3
-"""Stand-in for the Azure AD B2C sign-in service: its authorize and token endpoints, on
-https://127.0.0.1:PORT/tfp/TENANT/POLICY/oauth2/v2.0/. Usage: b2c_stub.py [PORT] (or B2C_STUB_PORT).
+"""Stand-in for the Azure AD B2C sign-in service: its authorize and token endpoints, bound to 127.0.0.1
+and called as https://localhost:PORT/tfp/TENANT/POLICY/oauth2/v2.0/ (Mono refuses the certificate for
+an IP address). Usage: b2c_stub.py [PORT] (or B2C_STUB_PORT).
 Makes a self-signed certificate (cert.pem beside this file) with openssl and has Mono trust it.
 B2C_STUB_RESET_POLICY names the reset-password policy (B2C_1_reset when unset)."""
 import base64, hashlib, json, os, secrets, ssl, subprocess, sys, time
